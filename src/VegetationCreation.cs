@@ -18,9 +18,10 @@ public class VegetationCreation : MonoBehaviour {
 		pick.position = transform.position;
 		pick.Rotate(0f,90f,0f);
 		
-		// The upper bound is redrawn each pass, so the plant count varies beyond the set range,
+		// The count is drawn once from the set range,
 		// and countMax itself is exclusive.
-		for(int i=0;i<Random.Range(countMin,countMax);i++){
+		int count = Random.Range(countMin,countMax);
+		for(int i=0;i<count;i++){
 			pick.Rotate(Random.Range(0,360),0f,0f);
 			GameObject go = (GameObject)Instantiate(prefabs[Random.Range(0,prefabs.Length)]);
 			go.layer = gameObject.layer;
