@@ -28,7 +28,7 @@ public class VegetationCreation : MonoBehaviour {
 			RaycastHit hit;
 			// Casts inward from 1000 units out along the spinning direction; a miss leaves
 			// hit.point at zero, so the plant lands at the origin.
-			Physics.Raycast(pick.transform.position+pick.forward*1000,-pick.forward,out hit,1000f);
+			Physics.Raycast(pick.position+pick.forward*1000,-pick.forward,out hit,1000f);
 			go.transform.position =hit.point;
 			go.transform.rotation = pick.rotation;
 			// Tilts the plant so its up axis points outward from the surface.
